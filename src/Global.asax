@@ -1,0 +1,1 @@
+<%@ Application Inherits="TreeviewAngular.WebApiApplication" Language="C#" %>
