@@ -7,7 +7,7 @@ namespace TreeviewAngular.Tests
     [Collection("site")]
     public class HomePageTests
     {
-        private const string Fiction = "<span>Fiction Book Lists</span><ul><li><input type=\"checkbox\"><span>To Kill a Mockingbird</span>";
+        private static readonly string Fiction = Node("true", "false", "Fiction Book Lists", "[^\"]*", 3);
         private readonly SiteFixture site;
 
         public HomePageTests(SiteFixture site)
@@ -26,14 +26,21 @@ namespace TreeviewAngular.Tests
             return dom;
         }
 
+        // A node as the ej treeview draws it: expanded, checked, its name, then its children's list.
+        private static string Node(string expanded, string isChecked, string name, string style, int firstChild)
+        {
+            return "aria-expanded=\"" + expanded + "\"><div[^>]*><div[^>]*></div><span[^>]*aria-checked=\"" + isChecked
+                + "\">(?:(?!<li).)*>" + name + "</a></div><ul[^>]*style=\"" + style + "\"><li id=\"" + firstChild + "\"";
+        }
+
         [Fact]
         public void IndexShowsTheBooksUnderTheirCategories()
         {
             var dom = Dom("");
 
-            Assert.Contains(Fiction, dom);
-            Assert.Contains("<input type=\"checkbox\" checked=\"checked\"><span>Horror Novels</span><ul style=\"display: none;\"><li><input type=\"checkbox\"><span>The Shining", dom);
-            Assert.Contains("<span>Novel Lists</span><ul style=\"display: none;\"><li><input type=\"checkbox\"><span>Shadow Hills", dom);
+            Assert.Matches(Fiction, dom);
+            Assert.Matches(Node("false", "true", "Horror Novels", "display:none", 13), dom);
+            Assert.Matches(Node("false", "false", "Novel Lists", "display:none", 18), dom);
         }
 
         [Fact]
