@@ -1,14 +1,11 @@
-// Hands the flat node list to ej-treeview, naming the camelCase fields the API sends.
+// Hands the flat node list to ej-treeview; the widget's own field names match the API's camelCase
+// id, parentId, hasChild and isChecked, so only text and expanded are named.
 angular.module("treeviewApp").controller("TreeViewController", ["$scope", "treeViewService", function ($scope, treeViewService) {
     treeViewService.getNodes().then(function (response) {
         $scope.fields = {
             dataSource: response.data,
-            id: "id",
-            parentId: "parentId",
             text: "name",
-            hasChild: "hasChild",
-            expanded: "isExpanded",
-            isChecked: "isChecked"
+            expanded: "isExpanded"
         };
     });
 }]);
